@@ -17,6 +17,12 @@ public static class Scenes
         new GameObject("MenuState");
         MenuManager manager = new GameObject("MenuManager").AddComponent<MenuManager>();
         manager.MAIN_MENU = MainMenu();
+        manager.MARKET_MENU = MarketMenu();
+        manager.ABOUT_MENU = AboutMenu();
+        manager.INFO_MENU = Prefab<InfoState>("InfoMenu").gameObject;
+        manager.OPTIONS_MENU = OptionsMenu();
+        manager.PLAY_MENU = PlayMenu();
+        manager.LAKE_MENU = LakeMenu();
     }
 
     static void Game()
@@ -28,9 +34,31 @@ public static class Scenes
         return new Texture2D { name = name };
     }
 
+    static Texture2D[] Textures<TEnum>(int count)
+    {
+        Texture2D[] textures = new Texture2D[count];
+        for (int i = 0; i < count; i++) textures[i] = Texture(((TEnum)(object)i).ToString());
+        return textures;
+    }
+
+    /// <summary>A screen's prefab with its script and, set through the script's btnBack, a back button.</summary>
     static T Prefab<T>(string name) where T : MonoBehaviour, new()
     {
-        return Engine.Prefab(name).AddComponent<T>();
+        T screen = Engine.Prefab(name).AddComponent<T>();
+        System.Reflection.FieldInfo back = typeof(T).GetField("btnBack");
+        if (back != null) back.SetValue(screen, Button(screen, "btnBack", 0.94f, 0.9f, 0.15f));
+        return screen;
+    }
+
+    static GameObject Button(MonoBehaviour screen, string name, float centerX, float centerY, float size)
+    {
+        ImageButton button = Engine.Prefab(name, screen.gameObject).AddComponent<ImageButton>();
+        button.CenterX = centerX;
+        button.CenterY = centerY;
+        button.Width = size;
+        button.Height = size;
+        button.ImageNormal = Texture(name);
+        return button.gameObject;
     }
 
     static GameObject MainMenu()
@@ -58,5 +86,59 @@ public static class Scenes
         button.CenterY = 0.72f;
         button.ImageNormal = Texture(name);
         return button.gameObject;
+    }
+
+    static GameObject MarketMenu()
+    {
+        MarketState market = Prefab<MarketState>("MarketMenu");
+        market.Icon1 = Texture("hook");
+        market.Icon2 = Texture("rod");
+        market.Icon3 = Texture("bait");
+        market.Icon4 = Texture("reel");
+        market.Icon5 = Texture("lure");
+        market.Icon6 = Texture("line");
+        market.texChance = Texture("chance");
+        market.texEquipment = Texture("equipment");
+        market.texCost = Texture("cost");
+        market.texMoney = Texture("money");
+        // Each good's buy button stands on its row, right of the price.
+        market.btnBuy1 = Button(market, "btnBuy1", 0.85f, 0.2f, 0.08f);
+        market.btnBuy2 = Button(market, "btnBuy2", 0.85f, 0.3f, 0.08f);
+        market.btnBuy3 = Button(market, "btnBuy3", 0.85f, 0.4f, 0.08f);
+        market.btnBuy4 = Button(market, "btnBuy4", 0.85f, 0.5f, 0.08f);
+        market.btnBuy5 = Button(market, "btnBuy5", 0.85f, 0.6f, 0.08f);
+        market.btnBuy6 = Button(market, "btnBuy6", 0.85f, 0.7f, 0.08f);
+        return market.gameObject;
+    }
+
+    static GameObject AboutMenu()
+    {
+        AboutState about = Prefab<AboutState>("AboutMenu");
+        about.fishes = Textures<FishInfo.FISH>(12);
+        return about.gameObject;
+    }
+
+    static GameObject OptionsMenu()
+    {
+        Options options = Prefab<Options>("OptionsMenu");
+        // The radio buttons' art tells the chosen option from the others.
+        options.RadioStyle1.normal.background = Texture("radio-on");
+        options.RadioStyle2.normal.background = Texture("radio-off");
+        return options.gameObject;
+    }
+
+    static GameObject PlayMenu()
+    {
+        Prestart prestart = Prefab<Prestart>("PlayMenu");
+        prestart.btnPlayStyle.normal.background = Texture("play");
+        return prestart.gameObject;
+    }
+
+    static GameObject LakeMenu()
+    {
+        LocationState lakes = Prefab<LocationState>("LakeMenu");
+        lakes.LAKES = Textures<Lakes.LAKE>(7);
+        lakes.texMoney = Texture("money");
+        return lakes.gameObject;
     }
 }
