@@ -27,6 +27,32 @@ public static class Scenes
 
     static void Game()
     {
+        GameObject background = new GameObject("Background");
+        background.tag = "HeightConst";
+        background.AddComponent<GUITexture>();
+        background.AddComponent<Image>();
+        new GameObject("Gesture").AddComponent<Gesture>();
+        new GameObject("Vibro").AddComponent<Vibro>();
+        Nature nature = new GameObject("Nature").AddComponent<Nature>();
+        nature.LAKE1 = Engine.Prefab(Lakes.LAKE.Malae.ToString());
+        nature.LAKE2 = Engine.Prefab(Lakes.LAKE.Solenoe.ToString());
+        nature.LAKE3 = Engine.Prefab(Lakes.LAKE.Sinee.ToString());
+        nature.LAKE4 = Engine.Prefab(Lakes.LAKE.Kamyshovoe.ToString());
+        nature.LAKE5 = Engine.Prefab(Lakes.LAKE.Tihoe.ToString());
+        nature.LAKE6 = Engine.Prefab(Lakes.LAKE.Schyuchee.ToString());
+        nature.LAKE7 = Engine.Prefab(Lakes.LAKE.Bolshoe.ToString());
+        for (int i = 1; i <= 3; i++) new GameObject("Bird" + i).AddComponent<Bird>();
+
+        GameObject bobber = new GameObject("Float");
+        bobber.AddComponent<Renderer>();
+        bobber.transform.position = new Vector3(0f, 1f, 20f);
+        RodController rod = new GameObject("Rod").AddComponent<RodController>();
+        rod.gameObject.AddComponent<Animation>();
+        rod.FLOAT = bobber;
+        rod.au_splash = new GameObject("Splash").AddComponent<AudioSource>();
+        rod.PODLOZHKA = Texture("podlozhka");
+        rod.TEX_FISHES = Textures<FishInfo.FISH>(12);
+        rod.pauseStyle.normal.background = Texture("pause");
     }
 
     static Texture2D Texture(string name)

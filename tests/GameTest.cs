@@ -16,17 +16,23 @@ public abstract class GameTest : IDisposable
 {
     readonly string prefs = Path.GetTempFileName();
     readonly CultureInfo culture = CultureInfo.CurrentCulture;
+    readonly TextWriter console = Console.Out;
+
+    /// <summary>What the game logged (Debug.Log) since the test began.</summary>
+    protected readonly StringWriter Log = new StringWriter();
 
     protected GameTest()
     {
         Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         MenuManager.MENU_STATE = MenuManager.STATE.MAIN;
+        Console.SetOut(Log);
     }
 
     public void Dispose()
     {
         CultureInfo.CurrentCulture = culture;
+        Console.SetOut(console);
         File.Delete(prefs);
     }
 
