@@ -23,6 +23,15 @@ public static class Scenes
         manager.OPTIONS_MENU = OptionsMenu();
         manager.PLAY_MENU = PlayMenu();
         manager.LAKE_MENU = LakeMenu();
+
+        new GameObject("AdmobVNTISObject").AddComponent<AdmobVNTIS>();
+        new GameObject("AdmobVNTISInterstitialObject").AddComponent<AdmobVNTIS_Interstitial>();
+        new GameObject("ShowBanner").AddComponent<clickToShowBanner>().gameObject.AddComponent<GUIText>();
+        new GameObject("HideBanner").AddComponent<clickToHideBanner>();
+        new GameObject("ShowMargin").AddComponent<clickToShowMargin>();
+        new GameObject("ShowMarginAndThenAlign").AddComponent<clickToShowMarginAndThenAlign>();
+        new GameObject("ShowRules").AddComponent<clickToShowRules>();
+        new GameObject("LoadInterstitial").AddComponent<clicktoloadinterstitial>();
     }
 
     static void Game()
