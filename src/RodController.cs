@@ -427,6 +427,7 @@ public class RodController : MonoBehaviour {
 					
 
 				FLOAT_POSITION.y = yPosFloat;
+				FLOAT.transform.position = FLOAT_POSITION;
 				repeat_chance += 20;
 
 				Debug.Log("КЛЮЕТ 1");
@@ -470,6 +471,7 @@ public class RodController : MonoBehaviour {
 				
 				
 				FLOAT_POSITION.y = yPosFloat;
+				FLOAT.transform.position = FLOAT_POSITION;
 				repeat_chance += 40;
 
 				Debug.Log("КЛЮЕТ 2");
