@@ -403,7 +403,7 @@ public class RodController : MonoBehaviour {
 
 			// The nibble runs to π/2 at 20 per second, about 0.08 s. cos(2t) turns negative
 			// halfway, so the float dips and then rises.
-			if (float_timer<1.5707964f) {
+			if (float_timer<Mathf.PI/2) {
 			
 				float_timer += Time.deltaTime*20;
 
@@ -442,11 +442,11 @@ public class RodController : MonoBehaviour {
 
 			// The pull runs to π at 5 per second, about 0.63 s, and the float moves only in the
 			// second half.
-			if (float_timer<3.1415927f) {
+			if (float_timer<Mathf.PI) {
 				
 				float_timer += Time.deltaTime*5;
 
-				if (float_timer>=1.5707964f){
+				if (float_timer>=Mathf.PI/2){
 
 				FLOAT_POSITION.y += Mathf.Cos (float_timer*2) * 0.03f;
 				
@@ -485,11 +485,11 @@ public class RodController : MonoBehaviour {
 
 			// The window lasts 2π(0.5+equipment+chance)/5 s. That is 0.63 s with both at 0 and
 			// 1.88 s when they sum to 1. Motion starts after about 0.31 s.
-			if (float_timer<6.2831855f*(0.5f+equipment+chance)) {
+			if (float_timer<2*Mathf.PI*(0.5f+equipment+chance)) {
 				
 				float_timer += Time.deltaTime*5;
 				
-				if (float_timer>=1.5707964f){
+				if (float_timer>=Mathf.PI/2){
 				
 				FLOAT_POSITION.y += Mathf.Cos (float_timer*4) * 0.1f - 0.01f;
 				
