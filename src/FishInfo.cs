@@ -103,20 +103,18 @@ public static class FishInfo
 	/// </summary>
 	public static int GetWeightAbs(int ID)
 	{
-		float t = 1;
-		
-		if(ID == (int)FISH.Okun) return (int)(130 * t);
-		if(ID == (int)FISH.Yaz) return (int)(1300 * t);
-		if(ID == (int)FISH.Schuka) return (int)(1400 * t);
-		if(ID == (int)FISH.Sudak) return (int)(3000 * t);
-		if(ID == (int)FISH.Som) return (int)(4500 * t);
-		if(ID == (int)FISH.Pelyad) return (int)(400 * t);
-		if(ID == (int)FISH.Plotva) return (int)(140 * t);
-		if(ID == (int)FISH.Lesh) return (int)(500 * t);
-		if(ID == (int)FISH.Lin) return (int)(1100 * t);
-		if(ID == (int)FISH.Karas) return (int)(150 * t);
-		if(ID == (int)FISH.Carp) return (int)(10000 * t);
-		if(ID == (int)FISH.Tolstolobik) return (int)(3500 * t);
+		if(ID == (int)FISH.Okun) return 130;
+		if(ID == (int)FISH.Yaz) return 1300;
+		if(ID == (int)FISH.Schuka) return 1400;
+		if(ID == (int)FISH.Sudak) return 3000;
+		if(ID == (int)FISH.Som) return 4500;
+		if(ID == (int)FISH.Pelyad) return 400;
+		if(ID == (int)FISH.Plotva) return 140;
+		if(ID == (int)FISH.Lesh) return 500;
+		if(ID == (int)FISH.Lin) return 1100;
+		if(ID == (int)FISH.Karas) return 150;
+		if(ID == (int)FISH.Carp) return 10000;
+		if(ID == (int)FISH.Tolstolobik) return 3500;
 		
 		return 0;
 	}

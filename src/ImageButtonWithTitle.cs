@@ -47,7 +47,7 @@ public class ImageButtonWithTitle : MonoBehaviour
 
         txtStyle.font = font;
         // The percent is taken of screen height, so 10 on a 720 px screen gives 72 px.
-        txtStyle.fontSize = (int)((float)Screen.height * (float)font_size_percent * 0.01f);
+        txtStyle.fontSize = (int)(Screen.height * font_size_percent * 0.01f);
         
         txtStyle.normal.textColor = Color.white;
         txtStyle.alignment = TextAnchor.UpperCenter;

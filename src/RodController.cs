@@ -522,9 +522,7 @@ public class RodController : MonoBehaviour {
 	int GetFish(){
 
 		// The int overload excludes Length, so the index always stays within the array.
-		int getFish = Random.Range(0, Global.FISHES.Length);
-		
-		return Global.FISHES[getFish];
+		return Global.FISHES[Random.Range(0, Global.FISHES.Length)];
 		
 	}
 }
