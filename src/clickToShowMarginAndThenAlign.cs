@@ -1,18 +1,18 @@
 public class clickToShowMarginAndThenAlign : UnityEngine.MonoBehaviour
 {
-    AdmobVNTIS x;
+    AdmobVNTIS banner;
     private void Start()
     {
-        x = (AdmobVNTIS)UnityEngine.GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
+        banner = (AdmobVNTIS)UnityEngine.GameObject.Find("AdmobVNTISObject").GetComponent("AdmobVNTIS");
 
     }
 
     private void OnMouseDown()
     {
         // Margins are set first, then the bottom-align rule, in that order.
-        x.setMargins(0.1f, 0f);
+        banner.setMargins(0.1f, 0f);
         // The rule count is passed separately and here comes from the array length.
         AdmobVNTIS.Rules[] arr = new AdmobVNTIS.Rules[]{AdmobVNTIS.Rules.ALIGN_PARENT_BOTTOM}; 
-		x.setRules(arr,arr.Length);
+		banner.setRules(arr,arr.Length);
     }
 }
